@@ -1,0 +1,10 @@
+namespace CustomizeKeyAppSelDlgInvoker
+{
+    public enum CustomizeKeyDialogType
+    {
+        AppSelector,
+        CommonFileOpen,
+
+        None
+    }
+}
