@@ -18,7 +18,10 @@ namespace CustomizeKeyAppSelDlgInvoker
         {
             System.Windows.Forms.DialogResult res = new System.Windows.Forms.DialogResult();
 
-            res = InvokeAppSelectorDialog();
+            if (type == CustomizeKeyDialogType.CommonFileOpen)
+                res = InvokeCommonFileOpenDialog();
+            else
+                res = InvokeAppSelectorDialog();
 
             return res;
         }      
@@ -39,6 +42,7 @@ namespace CustomizeKeyAppSelDlgInvoker
                 {
                     System.IntPtr owner = IntPtr.Zero;
                     owner = NativeMethods.GetForegroundWindow();
+                    new System.Windows.Interop.WindowInteropHelper(dlg).Owner = owner;
 
                     ((System.Windows.Window)dlg).ShowDialog();
                     res = dlg.SelectApplicationResult;
@@ -52,6 +56,32 @@ namespace CustomizeKeyAppSelDlgInvoker
 
                         if (_selectedFileInfo.Type == AppType.Desktop)
                             _selectedFileInfo.IsApplication = true;
+                    }
+                }
+            }
+            catch (Exception)
+            {
+            }
+            return res;
+        }
+
+        private System.Windows.Forms.DialogResult InvokeCommonFileOpenDialog()
+        {
+            System.Windows.Forms.DialogResult res = new System.Windows.Forms.DialogResult();
+            res = System.Windows.Forms.DialogResult.None;
+            try
+            {
+                _selectedFileInfo = new SelectFileInfo();
+                using (OpenFileDialog dlg = new OpenFileDialog())
+                {
+                    dlg.Filter = FileFilter;
+                    res = dlg.ShowDialog(new WindowWrapper(NativeMethods.GetForegroundWindow()));
+                    if (res == System.Windows.Forms.DialogResult.OK)
+                    {
+                        _selectedFileInfo.DisplayName = System.IO.Path.GetFileName(dlg.FileName);
+                        _selectedFileInfo.FilePath = dlg.FileName;
+                        _selectedFileInfo.FullName = dlg.FileName;
+                        _selectedFileInfo.Type = AppType.None;
                     }
                 }
             }
