@@ -16,14 +16,10 @@ namespace CustomizeKeyAppSelDlgInvoker
 
         public System.Windows.Forms.DialogResult Invoke(CustomizeKeyDialogType type)
         {
-            System.Windows.Forms.DialogResult res = new System.Windows.Forms.DialogResult();
-
             if (type == CustomizeKeyDialogType.CommonFileOpen)
-                res = InvokeCommonFileOpenDialog();
-            else
-                res = InvokeAppSelectorDialog();
+                return InvokeCommonFileOpenDialog();
 
-            return res;
+            return InvokeAppSelectorDialog();
         }      
 
         public SelectFileInfo GetSelectedFileInfo()
@@ -33,18 +29,16 @@ namespace CustomizeKeyAppSelDlgInvoker
 
         private System.Windows.Forms.DialogResult InvokeAppSelectorDialog()
         {
-            System.Windows.Forms.DialogResult res = new System.Windows.Forms.DialogResult();
-            res = System.Windows.Forms.DialogResult.None;
+            System.Windows.Forms.DialogResult res = System.Windows.Forms.DialogResult.None;
             try
             {
                 _selectedFileInfo = new SelectFileInfo();
                 using (CustomizeKeyAppSelDlg.SmartKeyWindow dlg = new CustomizeKeyAppSelDlg.SmartKeyWindow())
                 {
-                    System.IntPtr owner = IntPtr.Zero;
-                    owner = NativeMethods.GetForegroundWindow();
+                    System.IntPtr owner = NativeMethods.GetForegroundWindow();
                     new System.Windows.Interop.WindowInteropHelper(dlg).Owner = owner;
 
-                    ((System.Windows.Window)dlg).ShowDialog();
+                    dlg.ShowDialog();
                     res = dlg.SelectApplicationResult;
                     if (dlg.SelectApplicationResult == CustomizeKeyAppSelDlg.AppSelectInterface.SelectAppDlgResult.SELECTAPP_OK)
                     {
@@ -67,8 +61,7 @@ namespace CustomizeKeyAppSelDlgInvoker
 
         private System.Windows.Forms.DialogResult InvokeCommonFileOpenDialog()
         {
-            System.Windows.Forms.DialogResult res = new System.Windows.Forms.DialogResult();
-            res = System.Windows.Forms.DialogResult.None;
+            System.Windows.Forms.DialogResult res = System.Windows.Forms.DialogResult.None;
             try
             {
                 _selectedFileInfo = new SelectFileInfo();
